@@ -19,7 +19,6 @@ public static class Host
         players[0].isServer = true;
         foreach (PlayerRol player in players)
         {
-            // As Unity loads the player prefab
             typeof(PlayerRol).GetField("text", Private).SetValue(player, new TextMeshProUGUI());
             typeof(PlayerRol).GetMethod("Start", Private).Invoke(player, null);
         }

@@ -44,7 +44,7 @@ namespace Mirror
             sent = MemberwiseClone();
         }
 
-        // As Mirror delivers changed SyncVars: each one's hook runs with the old and the new value
+        // As Mirror does: runs the hook of each changed SyncVar
         public void SendSyncVars()
         {
             foreach (FieldInfo field in GetType().GetFields(Private))

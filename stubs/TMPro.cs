@@ -1,4 +1,4 @@
-// Stand-in for TextMesh Pro: with no screen here, a label shows its text as a line on the console.
+// Stand-in for TextMesh Pro: a label shows its text on the console.
 namespace TMPro
 {
     public class TextMeshProUGUI

@@ -31,6 +31,7 @@ public class Tests
         Assert.NotEqual(host.IsHunter, host.IsProp);
         Assert.Contains("Cannot get connId...", log.ToString());
         Assert.Equal(new[] { "connID: 0", "connID: 2" }, log.ToString().Split('\n').Where(l => l.StartsWith("connID")));
+        players[1].Code = "001";
         players[2].Code = "001";
         Assert.True(players[2].IsHunter);
     }

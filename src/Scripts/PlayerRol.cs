@@ -79,6 +79,9 @@ public class PlayerRol : NetworkBehaviour
 
     void SetRol(string _code)
     {
+        if (connId < 0 || connId >= _code.Length)
+            return;
+
         char c = _code[connId];
 
         switch(c)
